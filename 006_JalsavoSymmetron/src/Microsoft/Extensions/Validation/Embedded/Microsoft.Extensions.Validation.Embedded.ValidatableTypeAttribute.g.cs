@@ -1,0 +1,5 @@
+namespace Microsoft.Extensions.Validation.Embedded
+{
+    [System.AttributeUsage(System.AttributeTargets.Class)]
+    internal sealed class ValidatableTypeAttribute : System.Attribute;
+}
