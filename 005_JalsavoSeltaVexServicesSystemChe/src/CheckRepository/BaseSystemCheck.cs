@@ -1,5 +1,4 @@
 using AutomaticInterface;
-using Jalsavo.SeltaVex.Attributes;
 using Jalsavo.SeltaVex.Services.SystemCheck.Entities;
 
 namespace Jalsavo.SeltaVex.Services.SystemCheck.CheckRepository;

@@ -34,7 +34,7 @@ namespace Jalsavo.SeltaVex.Services.SystemCheck.CheckRepository.ConcreteTests
         /// Compare the running runtime's major version with the required minimum
         /// </summary>
         /// <returns></returns>
-        public override Task<(SystemCheckStatus result, string detail)> Run()
+        public override Task<(SystemCheckStatus status, string? details)> Run()
         {
             var runtime = Environment.Version;
 

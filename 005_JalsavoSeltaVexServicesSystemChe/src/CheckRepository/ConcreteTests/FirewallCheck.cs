@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Hosting;
 using Jalsavo.SeltaVex.Services.SystemCheck.CheckRepository;
 using Jalsavo.SeltaVex.Services.SystemCheck.Entities;
-using Jalsavo.SeltaVex.Services.SystemCheck.Interfaces;
 
 namespace Jalsavo.SeltaVex.Services.SystemCheck.CheckRepository.ConcreteTests;
 
@@ -28,7 +27,7 @@ public class FirewallCheck : BaseSystemCheck
 
     public override Task<bool> Initialize() => Task.FromResult(true);
 
-    public override Task<(SystemCheckStatus SystemCheckStatus, string Message)> Run()
+    public override Task<(SystemCheckStatus status, string? details)> Run()
     {
         if (!OperatingSystem.IsWindows())
             return Task.FromResult((SystemCheckStatus.Failed, "Windows Firewall check is only supported on Windows."));
