@@ -103,6 +103,13 @@ public class WindowHost : ComponentBase
     [Parameter]
     public DialogHandle DialogHandle { get; set; } = null!;
 
+    /// <summary>
+    /// Content a layout wraps in the host (its body); rendered when the configuration names no
+    /// component type.
+    /// </summary>
+    [Parameter]
+    public RenderFragment? ChildContent { get; set; }
+
     [Inject]
     private IWindowContext WindowContext { get; set; } = null!;
 
@@ -112,7 +119,7 @@ public class WindowHost : ComponentBase
     /// </summary>
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
-        // A configuration that names its own component type takes precedence over RootComponent
+        // A configuration that names its own component type takes precedence over ChildContent, RootComponent
         // and Parameters, which are read only when it is null.
         if (Config.ComponentType is not null)
         {
@@ -141,8 +148,14 @@ public class WindowHost : ComponentBase
             return;
         }
 
-        // With no configured component type, RootComponent must be set, or DynamicComponent will
-        // fail for lack of a type.
+        if (ChildContent is not null)
+        {
+            builder.AddContent(13, ChildContent);
+            return;
+        }
+
+        // With no configured component type and no child content, RootComponent must be set, or
+        // DynamicComponent will fail for lack of a type.
         builder.OpenComponent<DynamicComponent>(10);
         builder.AddComponentParameter(11, nameof(DynamicComponent.Type), RootComponent);
         builder.AddComponentParameter(12, nameof(DynamicComponent.Parameters), Parameters);

@@ -492,4 +492,19 @@ namespace CorUI.Controls
         }
     }
 }
+namespace __Blazor.CorUI.Controls.VerticalSplitView
+{
+    #line hidden
+    internal static class TypeInference
+    {
+        public static void CreateCascadingValue_0<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, TValue __arg0, int __seq1, global::System.Boolean __arg1, int __seq2, global::Microsoft.AspNetCore.Components.RenderFragment __arg2)
+        {
+        __builder.OpenComponent<global::Microsoft.AspNetCore.Components.CascadingValue<TValue>>(seq);
+        __builder.AddComponentParameter(__seq0, "Value", __arg0);
+        __builder.AddComponentParameter(__seq1, "IsFixed", __arg1);
+        __builder.AddComponentParameter(__seq2, "ChildContent", __arg2);
+        __builder.CloseComponent();
+        }
+    }
+}
 #pragma warning restore 1591
