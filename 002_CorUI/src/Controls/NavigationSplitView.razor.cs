@@ -591,6 +591,8 @@ public class NavigationSplitView : ComponentBase, IDisposable
         _lastExpandedWidth = _currentWidth;
 
         _ = NotifyLeftCollapsedChangedAsync();
+
+        StateHasChanged();
     }
 
     public void ExpandRightSidebar()
