@@ -119,8 +119,8 @@ public class WindowHost : ComponentBase
     /// </summary>
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
-        // A configuration that names its own component type takes precedence over ChildContent, RootComponent
-        // and Parameters, which are read only when it is null.
+        // A configuration that names its own component type takes precedence over ChildContent,
+        // RootComponent and Parameters, which are read only when it is null.
         if (Config.ComponentType is not null)
         {
             // The cascade is named "Dialog", so hosted components must ask for a cascading
