@@ -29,6 +29,6 @@ public record WerReport(
     string         ReportFullPath,
     string         WerText,
     DateTimeOffset Timestamp,
-    string         ExceptionCode,
-    string         FaultModule
+    string?        ExceptionCode,
+    string?        FaultModule
 );
