@@ -63,7 +63,7 @@ public class ReportServiceTests
     /// <summary>
     /// Reads one HTTP request up to its Content-Length, answers it and returns the request text.
     /// </summary>
-    private static async Task<string> ServeOnce(TcpListener listener, string status, string body)
+    internal static async Task<string> ServeOnce(TcpListener listener, string status, string body)
     {
         using var client = await listener.AcceptTcpClientAsync();
         var stream = client.GetStream();

@@ -1,0 +1,157 @@
+using System.IO.Compression;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using Bunit;
+using CorUI;
+using CorUI.Services;
+using Jalsavo.SeltaVex.Services.Report;
+using Jalsavo.Symmetron.Components;
+using Jalsavo.Symmetron.Pages;
+using Jalsavo.Symmetron.Profiles;
+using Jalsavo.Symmetron.Profiles.Diagnostics;
+using Jalsavo.Symmetron.Services;
+using Jalsavo.Symmetron.Tests.Report;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace Jalsavo.Symmetron.Tests.Symmetron;
+
+// The services joined as SymmetronHostApp.RegisterServices joins them, with CorUI's web services.
+public class SymmetronUITests : BunitContext, IAsyncLifetime
+{
+    /// <summary>
+    /// Moves LocalApplicationData (on Linux) into a temp folder before any test reads it, so the
+    /// predefined diagnostics targets never point into the user's profile.
+    /// </summary>
+    [ModuleInitializer]
+    internal static void UseTempApplicationData() =>
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateTempSubdirectory().FullName);
+
+    public SymmetronUITests()
+    {
+        JSInterop.Mode = JSRuntimeMode.Loose;
+        Services.AddSingleton<IConfiguration>(new ConfigurationBuilder().AddInMemoryCollection().Build());
+        Services.AddCorUIWeb();
+        Services.AddSymmetronProfiles();
+        Services.AddSingleton<IUpdateService, UpdateService>();
+    }
+
+    Task IAsyncLifetime.InitializeAsync() => Task.CompletedTask;
+    Task IAsyncLifetime.DisposeAsync() => DisposeAsync().AsTask();
+
+    [Fact]
+    public void Home_RunsTheChosenProduct_ThenReRunsAndChanges()
+    {
+        var profile = Services.GetRequiredService<ProductProfileRegistry>().FindById("ae-tams")!;
+        var expected = Services.GetRequiredService<ProfileResolver>().SpawnRun(profile).Results.Count;
+        var cut = Render<Home>();
+
+        cut.FindAll(".product-card").Single(c => c.TextContent.Contains(profile.Name)).Click();
+
+        cut.WaitForAssertion(() => Assert.Contains("Re-run", cut.Find(".bar-action.rerun").TextContent), TimeSpan.FromSeconds(20));
+        Assert.Equal(expected, cut.FindAll(".result-row").Count);
+        Assert.Empty(cut.FindAll(".chip.pending"));
+        Assert.Equal(expected, cut.FindAll(".chip").Sum(c => int.Parse(Regex.Match(c.TextContent, @"\d+").Value)));
+        Assert.Contains("collapsed", cut.Find(".product-grid").ClassName);
+        Assert.Contains("selected", cut.FindAll(".product-card").Single(c => c.TextContent.Contains(profile.Name)).ClassName);
+
+        var firstRow = cut.Find(".result-row .name").TextContent;
+        cut.Find(".bar-action.rerun").Click();
+        cut.WaitForAssertion(() => Assert.Contains("Re-run", cut.Find(".bar-action.rerun").TextContent), TimeSpan.FromSeconds(20));
+        Assert.Equal(expected, cut.FindAll(".result-row").Count);
+        Assert.Equal(firstRow, cut.Find(".result-row .name").TextContent);
+
+        cut.Find(".product-summary-bar").Click();
+        Assert.DoesNotContain("collapsed", cut.Find(".product-grid").ClassName);
+        Assert.Contains("hidden", cut.Find(".product-summary-bar").ClassName);
+    }
+
+    [Fact]
+    public async Task SendReportDialog_NeedsAnEmail_ThenSendsAndShowsTheReference()
+    {
+        using var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        Services.GetRequiredService<IConfiguration>()["Report:Endpoint"] = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/reports";
+        var request = ReportServiceTests.ServeOnce(listener, "200 OK", "SR-000007");
+        ReportAttachment[] attachments = [new() { FieldName = "logs", FileName = "symmetron.log", Data = "hello"u8.ToArray(), ContentType = "text/plain" }];
+        var cut = Render<SendReportDialog>(p => p.Add(d => d.IsOpen, true).Add(d => d.Attachments, attachments).Add(d => d.Title, "Send"));
+
+        var send = () => cut.FindAll(".report-actions button").Single(b => b.TextContent.Contains("Send"));
+        Assert.True(send().HasAttribute("disabled"));
+        cut.Find("input[type=email]").Input("ann@example.test");
+        Assert.False(send().HasAttribute("disabled"));
+        send().Click();
+
+        cut.WaitForAssertion(() => Assert.Contains("SR-000007", cut.Find(".report-success").TextContent), TimeSpan.FromSeconds(10));
+        var text = await request;
+        Assert.Contains("ann@example.test", text);
+        Assert.Contains("filename=symmetron.log", text.Replace("\"", ""));
+    }
+
+    private sealed class SaveToFolderPicker(string folder) : IFilePickerService
+    {
+        public Task<IReadOnlyList<string>> PickFilesAsync(FilePickerOptions? options = null, CancellationToken cancellationToken = default) =>
+            Task.FromResult<IReadOnlyList<string>>([]);
+
+        public Task<string?> SaveFileAsync(FileSaveOptions? options = null, CancellationToken cancellationToken = default) =>
+            Task.FromResult<string?>(Path.Combine(folder, options!.DefaultFileName!));
+    }
+
+    [Fact]
+    public void DiagnoseView_CollectsLogFiles_CopiesTheSummary_AndExportsTheZip()
+    {
+        var logs = Directory.CreateDirectory(DiagnosticsTarget.Predefined[0].AppLogDirectory!).FullName;
+        File.WriteAllText(Path.Combine(logs, "ui-test.log"), "started");
+        var saveFolder = Directory.CreateTempSubdirectory().FullName;
+        Services.AddSingleton<IFilePickerService>(new SaveToFolderPicker(saveFolder));
+        var cut = Render<DiagnoseView>();
+
+        cut.FindAll("button").Single(b => b.TextContent.Contains("Collect diagnostics")).Click();
+        cut.WaitForAssertion(() => Assert.Contains("ui-test.log", cut.FindAll(".log-file-name").Select(e => e.TextContent)));
+
+        cut.FindAll("button").Single(b => b.TextContent.Contains("Copy summary")).Click();
+        Assert.Contains("ui-test.log", JSInterop.VerifyInvoke("navigator.clipboard.writeText").Arguments[0] as string);
+
+        cut.FindAll("button").Single(b => b.TextContent.Contains("Export as ZIP")).Click();
+        cut.WaitForAssertion(() => Assert.Single(Directory.GetFiles(saveFolder, "*.zip")));
+        using var zip = ZipFile.OpenRead(Directory.GetFiles(saveFolder, "*.zip")[0]);
+        Assert.Contains(zip.Entries, e => e.Name == "ui-test.log");
+    }
+
+    private sealed class ManualUpdateService : IUpdateService
+    {
+        public UpdateStage Stage { get; set; }
+        public int DownloadProgress { get; set; }
+        public string? AvailableVersion { get; set; }
+        public event Action? StateChanged;
+        public Task CheckAndApplyAsync() => Task.CompletedTask;
+        public void Raise() => StateChanged?.Invoke();
+    }
+
+    [Fact]
+    public void UpdateOverlay_FollowsTheUpdateStage()
+    {
+        var updates = new ManualUpdateService();
+        Services.AddSingleton<IUpdateService>(updates);
+        var cut = Render<UpdateOverlay>();
+        Assert.Empty(cut.Markup.Trim());
+
+        updates.Stage = UpdateStage.Downloading;
+        updates.AvailableVersion = "2.1.0";
+        updates.DownloadProgress = 42;
+        updates.Raise();
+        cut.WaitForAssertion(() => Assert.Equal("42 %", cut.Find(".update-percent").TextContent));
+        Assert.Contains("2.1.0", cut.Find(".update-message").TextContent);
+
+        updates.Stage = UpdateStage.Applying;
+        updates.Raise();
+        cut.WaitForAssertion(() => Assert.NotNull(cut.Find(".spinner")));
+        Assert.Empty(cut.FindAll(".update-percent"));
+
+        updates.Stage = UpdateStage.Idle;
+        updates.Raise();
+        cut.WaitForAssertion(() => Assert.Empty(cut.Markup.Trim()));
+    }
+}
