@@ -151,6 +151,7 @@ public class CorUITests : BunitContext, IAsyncLifetime
     [Fact]
     public void NavigationSplitView_collapses_and_its_toolbar_shows_the_sidebar_button()
     {
+        var storage = JSInterop.SetupModule("./_content/CorUI/js/viewStorage.js");
         var view = Render<NavigationSplitView>(p => p
             .Add(v => v.Sidebar, "<nav>side</nav>")
             .Add(v => v.Content, b => { b.OpenComponent<ToolbarActions>(0); b.CloseComponent(); }));
@@ -162,5 +163,7 @@ public class CorUITests : BunitContext, IAsyncLifetime
         view.Find(".toolbar-actions button.desktop-only").Click();
         Assert.DoesNotContain("collapsed", view.Find(".sidebar-left").ClassName);
         Assert.Empty(view.FindAll(".toolbar-actions .desktop-only"));
+        // Reopened from the toolbar, the sidebar is remembered open too.
+        Assert.Equal("false", storage.Invocations["setItem"].Last(i => (string?)i.Arguments[0] == "NavigationSplitView-collapsed").Arguments[1]);
     }
 }

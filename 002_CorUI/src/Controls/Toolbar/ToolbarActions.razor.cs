@@ -36,8 +36,12 @@ public partial class ToolbarActions : ComponentBase
     /// </summary>
     private bool ReserveSpaceForWindowButtons => SplitViewContext?.HasPrimarySidebar == false || SplitViewContext?.IsSidebarCollapsed == true ;
 
-    private void OpenSidebar() => SplitViewContext?.Owner.ExpandSidebar();
-    private void OpenRightSidebar() => SplitViewContext?.Owner.ExpandRightSidebar();
+    /// <summary>
+    /// Through the split view's child entry points, so the reopened sidebar is also written to its
+    /// view storage, as its own toggle does.
+    /// </summary>
+    private Task OpenSidebar() => SplitViewContext?.Owner.SetSidebarCollapsedFromChildAsync(false) ?? Task.CompletedTask;
+    private Task OpenRightSidebar() => SplitViewContext?.Owner.SetRightSidebarCollapsedFromChildAsync(false) ?? Task.CompletedTask;
 
     /// <summary>
     /// Returns without action when no dialog handle was cascaded.
