@@ -121,9 +121,9 @@ public partial class BlazorHostWindow : Window, IDisposable
         var cm = WindowMainWebView.WebView;
         cm.DefaultBackgroundColor = System.Drawing.Color.Transparent;
 
-        cm.CoreWebView2InitializationCompleted += (w, _) =>
+        cm.CoreWebView2InitializationCompleted += (w, a) =>
         {
-            if (_.IsSuccess)
+            if (a.IsSuccess)
             {
                 _ = cm.CoreWebView2;
             }
