@@ -141,7 +141,8 @@ public class CorUITests : BunitContext, IAsyncLifetime
         menu.Find("button.trigger").Click();
         menu.WaitForAssertion(() => Assert.Equal("item", menu.Find(".portal .menu .menu-content p").TextContent));
         Assert.Contains("hidden-trigger", menu.Find("button.trigger").ClassName);
-        module.VerifyInvoke("registerClickOutside");
+        // Registered after the open animation, so it can come after the menu shows.
+        menu.WaitForAssertion(() => module.VerifyInvoke("registerClickOutside"));
 
         menu.InvokeAsync(menu.Instance.OnClickOutside);
         menu.WaitForAssertion(() => Assert.Empty(menu.FindAll(".menu")));

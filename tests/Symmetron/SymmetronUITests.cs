@@ -42,7 +42,7 @@ public class SymmetronUITests : BunitContext, IAsyncLifetime
     Task IAsyncLifetime.DisposeAsync() => DisposeAsync().AsTask();
 
     [Fact]
-    public void Home_RunsTheChosenProduct_ThenReRunsAndChanges()
+    public async Task Home_RunsTheChosenProduct_ThenReRunsAndChanges()
     {
         var profile = Services.GetRequiredService<ProductProfileRegistry>().FindById("ae-tams")!;
         var expected = Services.GetRequiredService<ProfileResolver>().SpawnRun(profile).Results.Count;
@@ -58,7 +58,8 @@ public class SymmetronUITests : BunitContext, IAsyncLifetime
         Assert.Contains("selected", cut.FindAll(".product-card").Single(c => c.TextContent.Contains(profile.Name)).ClassName);
 
         var firstRow = cut.Find(".result-row .name").TextContent;
-        cut.Find(".bar-action.rerun").Click();
+        // Awaits the whole re-run, so the picker is not asked to open while it is still running.
+        await cut.Find(".bar-action.rerun").ClickAsync(new());
         cut.WaitForAssertion(() => Assert.Contains("Re-run", cut.Find(".bar-action.rerun").TextContent), TimeSpan.FromSeconds(20));
         Assert.Equal(expected, cut.FindAll(".result-row").Count);
         Assert.Equal(firstRow, cut.Find(".result-row .name").TextContent);
@@ -100,7 +101,7 @@ public class SymmetronUITests : BunitContext, IAsyncLifetime
     }
 
     [Fact]
-    public void DiagnoseView_CollectsLogFiles_CopiesTheSummary_AndExportsTheZip()
+    public async Task DiagnoseView_CollectsLogFiles_CopiesTheSummary_AndExportsTheZip()
     {
         var logs = Directory.CreateDirectory(DiagnosticsTarget.Predefined[0].AppLogDirectory!).FullName;
         File.WriteAllText(Path.Combine(logs, "ui-test.log"), "started");
@@ -114,8 +115,9 @@ public class SymmetronUITests : BunitContext, IAsyncLifetime
         cut.FindAll("button").Single(b => b.TextContent.Contains("Copy summary")).Click();
         Assert.Contains("ui-test.log", JSInterop.VerifyInvoke("navigator.clipboard.writeText").Arguments[0] as string);
 
-        cut.FindAll("button").Single(b => b.TextContent.Contains("Export as ZIP")).Click();
-        cut.WaitForAssertion(() => Assert.Single(Directory.GetFiles(saveFolder, "*.zip")));
+        // Awaits the export, so the zip is read only once it is fully written.
+        await cut.FindAll("button").Single(b => b.TextContent.Contains("Export as ZIP")).ClickAsync(new());
+        Assert.Single(Directory.GetFiles(saveFolder, "*.zip"));
         using var zip = ZipFile.OpenRead(Directory.GetFiles(saveFolder, "*.zip")[0]);
         Assert.Contains(zip.Entries, e => e.Name == "ui-test.log");
     }
