@@ -52,5 +52,10 @@ public class ReportService
         {
             return new ReportResult(null, $"The report could not be sent: {ex.Message}");
         }
+        catch (TaskCanceledException ex) when (!cancellationToken.IsCancellationRequested)
+        {
+            // HttpClient's timeout, not the caller's cancellation.
+            return new ReportResult(null, $"The report could not be sent: {ex.Message}");
+        }
     }
 }

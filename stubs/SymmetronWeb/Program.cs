@@ -9,6 +9,10 @@ using Jalsavo.Symmetron.Host;
 using Jalsavo.Symmetron.Profiles;
 using Jalsavo.Symmetron.Services;
 using SymmetronWeb;
+using Velopack;
+
+// As in Program.Main: Velopack runs first, before anything else.
+VelopackApp.Build().Run();
 
 var ukCulture = new CultureInfo("en-GB");
 CultureInfo.DefaultThreadCurrentCulture = ukCulture;
