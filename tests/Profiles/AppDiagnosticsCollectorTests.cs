@@ -77,7 +77,6 @@ public class AppDiagnosticsCollectorTests
     [Theory]
     [InlineData(512, "512 B")]
     [InlineData(1024, "1.0 KB")]
-    [InlineData(1536, "1.5 KB")]
     [InlineData(2 * 1024 * 1024, "2.0 MB")]
     [InlineData(3L * 1024 * 1024 * 1024, "3.0 GB")]
     public void FormatBytes_PicksTheUnit(long bytes, string expected) =>

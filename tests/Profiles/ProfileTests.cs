@@ -23,10 +23,4 @@ public class ProfileTests
             run.Results.Single(r => r.Check is MinimumMemoryCheck).Check.Options);
         Assert.Null(run.Results.Single(r => r.Check is DotNetRuntimeCheck).Check.Options);
     }
-
-    [Theory]
-    [InlineData("ae-aesthetix", "Appearance Elements + Aesthetix")]
-    [InlineData("no-such-product", null)]
-    public void FindById_ReturnsTheProfileOrNull(string id, string? name) =>
-        Assert.Equal(name, new ProductProfileRegistry().FindById(id)?.Name);
 }

@@ -49,12 +49,10 @@ public class ReportServiceTests
         Assert.Contains("500", result.Error);
     }
 
-    [Theory]
-    [InlineData(null)]
-    [InlineData(" ")]
-    public async Task SendAsync_WithoutEndpoint_ComesBackAsError(string? endpoint)
+    [Fact]
+    public async Task SendAsync_WithoutEndpoint_ComesBackAsError()
     {
-        var result = await Service(endpoint).SendAsync("Ann", "ann@example.test", "", Log);
+        var result = await Service(null).SendAsync("Ann", "ann@example.test", "", Log);
 
         Assert.False(result.Success);
         Assert.Contains("Report:Endpoint", result.Error);

@@ -6,8 +6,9 @@ using System.Text.RegularExpressions;
 using Bunit;
 using CorUI;
 using CorUI.Services;
-using Jalsavo.SeltaVex.Services.Report;
+using Jalsavo.SeltaVex.Logger;
 using Jalsavo.Symmetron.Components;
+using Jalsavo.Symmetron.Host;
 using Jalsavo.Symmetron.Pages;
 using Jalsavo.Symmetron.Profiles;
 using Jalsavo.Symmetron.Profiles.Diagnostics;
@@ -69,26 +70,64 @@ public class SymmetronUITests : BunitContext, IAsyncLifetime
         Assert.Contains("hidden", cut.Find(".product-summary-bar").ClassName);
     }
 
-    [Fact]
-    public async Task SendReportDialog_NeedsAnEmail_ThenSendsAndShowsTheReference()
+    /// <summary>
+    /// Points Report:Endpoint at a loopback listener that answers the next report with the reference.
+    /// </summary>
+    private Task<string> ServeReport(TcpListener listener, string reference)
     {
-        using var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         Services.GetRequiredService<IConfiguration>()["Report:Endpoint"] = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/reports";
-        var request = ReportServiceTests.ServeOnce(listener, "200 OK", "SR-000007");
-        ReportAttachment[] attachments = [new() { FieldName = "logs", FileName = "symmetron.log", Data = "hello"u8.ToArray(), ContentType = "text/plain" }];
-        var cut = Render<SendReportDialog>(p => p.Add(d => d.IsOpen, true).Add(d => d.Attachments, attachments).Add(d => d.Title, "Send"));
+        return ReportServiceTests.ServeOnce(listener, "200 OK", reference);
+    }
+
+    [Fact]
+    public async Task Home_SendsTheRunToJalsavo_OnceAnEmailIsGiven()
+    {
+        using var listener = new TcpListener(IPAddress.Loopback, 0);
+        var request = ServeReport(listener, "SR-000007");
+        var cut = Render<Home>();
+        cut.FindAll(".product-card").Single(c => c.TextContent.Contains("TAMS")).Click();
+        cut.WaitForAssertion(() => cut.FindAll("button").Single(b => b.TextContent.Contains("Send to Jalsavo")).Click(), TimeSpan.FromSeconds(20));
 
         var send = () => cut.FindAll(".report-actions button").Single(b => b.TextContent.Contains("Send"));
         Assert.True(send().HasAttribute("disabled"));
+        cut.Find("input[type=text]").Input("Ann");
         cut.Find("input[type=email]").Input("ann@example.test");
-        Assert.False(send().HasAttribute("disabled"));
+        cut.Find("textarea").Input("Camera missing");
         send().Click();
 
         cut.WaitForAssertion(() => Assert.Contains("SR-000007", cut.Find(".report-success").TextContent), TimeSpan.FromSeconds(10));
-        var text = await request;
-        Assert.Contains("ann@example.test", text);
-        Assert.Contains("filename=symmetron.log", text.Replace("\"", ""));
+        var text = (await request).Replace("\"", "");
+        Assert.Contains("name=name\r\n\r\nAnn\r\n", text);
+        Assert.Contains("name=email\r\n\r\nann@example.test\r\n", text);
+        Assert.Contains("name=comment\r\n\r\nCamera missing\r\n", text);
+        Assert.Matches(@"name=system_check; filename=system-check-ae-tams-\d{8}-\d{6}\.txt.*\r\n\r\n# System Check", text);
+    }
+
+    [Fact]
+    public async Task RemoteSupport_SendsSymmetronsOwnLog()
+    {
+        using var listener = new TcpListener(IPAddress.Loopback, 0);
+        var request = ServeReport(listener, "SR-000008");
+        LoggingSetup.Initialize(false);
+        try
+        {
+            var cut = Render<Home>();
+            cut.FindAll(".tab").Single(b => b.TextContent.Contains("Remote Support")).Click();
+            cut.FindAll("button").Single(b => b.TextContent.Contains("Request remote support")).Click();
+
+            var logName = Path.GetFileName(RLog.LogFilename)!;
+            Assert.Contains(logName, cut.Find(".report-attachments").TextContent);
+            cut.Find("input[type=email]").Input("ann@example.test");
+            cut.FindAll(".report-actions button").Single(b => b.TextContent.Contains("Send")).Click();
+
+            cut.WaitForAssertion(() => Assert.Contains("SR-000008", cut.Find(".report-success").TextContent), TimeSpan.FromSeconds(10));
+            Assert.Matches($@"name=logs; filename={Regex.Escape(logName)}.*\r\n\r\n.*Mode: GUI", (await request).Replace("\"", ""));
+        }
+        finally
+        {
+            LoggingSetup.Close();
+        }
     }
 
     private sealed class SaveToFolderPicker(string folder) : IFilePickerService
@@ -112,7 +151,7 @@ public class SymmetronUITests : BunitContext, IAsyncLifetime
         cut.FindAll("button").Single(b => b.TextContent.Contains("Collect diagnostics")).Click();
         cut.WaitForAssertion(() => Assert.Contains("ui-test.log", cut.FindAll(".log-file-name").Select(e => e.TextContent)));
 
-        cut.FindAll("button").Single(b => b.TextContent.Contains("Copy summary")).Click();
+        await cut.FindAll("button").Single(b => b.TextContent.Contains("Copy summary")).ClickAsync(new());
         Assert.Contains("ui-test.log", JSInterop.VerifyInvoke("navigator.clipboard.writeText").Arguments[0] as string);
 
         // Awaits the export, so the zip is read only once it is fully written.

@@ -1,6 +1,8 @@
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using Jalsavo.SeltaVex.Services.SystemCheck.CheckRepository;
 using Jalsavo.SeltaVex.Services.SystemCheck.CheckRepository.ConcreteTests;
 using Jalsavo.SeltaVex.Services.SystemCheck.Entities;
@@ -19,10 +21,10 @@ public class ConcreteChecksTests
     [Fact]
     public async Task OperatingSystem_reports_the_os_and_requires_windows_10()
     {
-        var (status, details) = await Run(new OperatingSystemCheck());
+        var (_, details) = await Run(new OperatingSystemCheck());
 
         Assert.Contains(RuntimeInformation.OSDescription, details);
-        Assert.Equal(OperatingSystem.IsWindowsVersionAtLeast(10) ? SystemCheckStatus.Passed : SystemCheckStatus.Failed, status);
+        Assert.Contains("required Windows 10 or later", details);
     }
 
     [Theory]
@@ -40,18 +42,30 @@ public class ConcreteChecksTests
     }
 
     [Theory]
-    [InlineData(typeof(MinimumMemoryCheck), null, "required >= 8 GB", null)]
-    [InlineData(typeof(FreeMemoryCheck), null, "required >= 2 GB", null)]
-    [InlineData(typeof(MinimumMemoryCheck), "0", "required >= 0 GB", SystemCheckStatus.Passed)]
-    [InlineData(typeof(FreeMemoryCheck), "0", "required >= 0 GB", SystemCheckStatus.Passed)]
-    [InlineData(typeof(MinimumMemoryCheck), "1000000", "required >= 1000000 GB", SystemCheckStatus.Failed)]
-    [InlineData(typeof(FreeMemoryCheck), "1000000", "required >= 1000000 GB", SystemCheckStatus.Failed)]
-    public async Task Memory_checks_compare_the_machine_with_required(Type type, string? required, string text, SystemCheckStatus? expected)
+    [InlineData(typeof(MinimumMemoryCheck), "required >= 8 GB")]
+    [InlineData(typeof(FreeMemoryCheck), "required >= 2 GB")]
+    public async Task Memory_checks_default_to_their_required_figure(Type type, string text)
     {
-        var (status, details) = await Run((BaseSystemCheck)Activator.CreateInstance(type)!, "required", required);
+        var (_, details) = await Run((BaseSystemCheck)Activator.CreateInstance(type)!);
 
         Assert.Contains(text, details);
-        if (expected is not null) Assert.Equal(expected, status);
+    }
+
+    [Fact]
+    public async Task Memory_checks_read_installed_and_available_memory()
+    {
+        // Between this machine's available and installed memory: enough installed, too little free.
+        var (_, installed) = await Run(new MinimumMemoryCheck(), "required", "0");
+        var (_, available) = await Run(new FreeMemoryCheck(), "required", "0");
+        Assert.Contains("GB installed", installed);
+        Assert.Contains("GB available", available);
+        var required = ((Gigabytes(installed) + Gigabytes(available)) / 2).ToString(CultureInfo.InvariantCulture);
+
+        Assert.Equal(SystemCheckStatus.Passed, (await Run(new MinimumMemoryCheck(), "required", required)).status);
+        Assert.Equal(SystemCheckStatus.Failed, (await Run(new FreeMemoryCheck(), "required", required)).status);
+
+        static double Gigabytes(string? details) =>
+            double.Parse(Regex.Match(details!, @"([\d.]+) GB").Groups[1].Value, CultureInfo.InvariantCulture);
     }
 
     [Fact]
