@@ -48,13 +48,10 @@ public class ReportService
                 ? new ReportResult(body, null)
                 : new ReportResult(null, $"The report server answered {(int)response.StatusCode} {response.ReasonPhrase}.");
         }
-        catch (HttpRequestException ex)
+        // A TaskCanceledException that the caller did not ask for is HttpClient's timeout.
+        catch (Exception ex) when (ex is HttpRequestException
+                                   || ex is TaskCanceledException && !cancellationToken.IsCancellationRequested)
         {
-            return new ReportResult(null, $"The report could not be sent: {ex.Message}");
-        }
-        catch (TaskCanceledException ex) when (!cancellationToken.IsCancellationRequested)
-        {
-            // HttpClient's timeout, not the caller's cancellation.
             return new ReportResult(null, $"The report could not be sent: {ex.Message}");
         }
     }

@@ -31,10 +31,7 @@ public class UsbPnpInventoryCheck : BaseSystemCheck
             var devices = searcher.Get().Cast<ManagementBaseObject>().ToList();
 
             // A missing Status counts as not OK.
-            var bad = 0;
-            foreach (var device in devices)
-                if (!IsOk(device))
-                    bad++;
+            var bad = devices.Count(device => !IsOk(device));
 
             report.AppendLine($"{(bad == 0 ? PassedSymbol : "⚠️")} {devices.Count} USB device(s), {bad} with non-OK status");
             foreach (var device in devices)
