@@ -20,8 +20,9 @@ public class LoggingTests
 {
     [Theory]
     [InlineData(false, "Mode: GUI")]
-    [InlineData(true, "Mode: CLI")]
-    public void LoggingSetup_WritesAPerVersionFileUnderLocalApplicationData_UntilClosed(bool cliMode, string modeLine)
+    // Command-line mode also runs CliRunner, which logs the version and the platform.
+    [InlineData(true, @"Mode: CLI.*\n.*Jalsavo Symmetron \d+\.\d+\.\d+\.\d+\r?\n.*Platform: \w+ \w+ \(.+\)")]
+    public void LoggingSetup_WritesAPerVersionFileUnderLocalApplicationData_UntilClosed(bool cliMode, string modeLines)
     {
         Assert.Null(RLog.LogFilename);
         RLog.Info("before {Value}", 1);
@@ -30,6 +31,8 @@ public class LoggingTests
         var path = RLog.LogFilename!;
         try
         {
+            if (cliMode)
+                CliRunner.Run();
             RLog.Info("Profile {ProfileId} resolved to {Count} checks", "ae", 7);
             using var factory = LoggerFactory.Create(b => b.AddRLog());
             factory.CreateLogger("Test").LogWarning("From {Source}", "extensions");
@@ -50,7 +53,7 @@ public class LoggingTests
         // Both cases may start in the same second and so name the same file.
         var text = File.ReadAllText(path);
         File.Delete(path);
-        Assert.Contains(modeLine, text);
+        Assert.Matches(modeLines, text);
         Assert.Contains("Profile ae resolved to 7 checks", text);
         Assert.Contains("From extensions", text);
         Assert.DoesNotContain("before", text);

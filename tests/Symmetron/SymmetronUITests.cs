@@ -130,6 +130,30 @@ public class SymmetronUITests : BunitContext, IAsyncLifetime
         }
     }
 
+    [Fact]
+    public void Home_OpensTheLiveLogFile_OnceLoggingHasStarted()
+    {
+        var cut = Render<Home>();
+        Assert.True(cut.Find(".header-action").HasAttribute("disabled"));
+        Assert.Equal("Log file not yet available", cut.Find(".header-action").GetAttribute("title"));
+
+        LoggingSetup.Initialize(false);
+        var path = RLog.LogFilename!;
+        try
+        {
+            cut.Render();
+            Assert.False(cut.Find(".header-action").HasAttribute("disabled"));
+            Assert.Contains(path, cut.Find(".header-action").GetAttribute("title"));
+            cut.Find(".header-action").Click();
+        }
+        finally
+        {
+            LoggingSetup.Close();
+        }
+        // Either line shows the click reached the live file; which one depends on the machine's opener.
+        Assert.Matches($"(Opened log file in default editor: |Failed to open log file ){Regex.Escape(path)}", File.ReadAllText(path));
+    }
+
     private sealed class SaveToFolderPicker(string folder) : IFilePickerService
     {
         public Task<IReadOnlyList<string>> PickFilesAsync(FilePickerOptions? options = null, CancellationToken cancellationToken = default) =>
