@@ -41,6 +41,14 @@ public class ConcreteChecksTests
         Assert.Contains(mine.ToLowerInvariant(), details);
     }
 
+    [Fact]
+    public async Task A_shortfall_is_a_warning_only_when_ErrorIsWarning_is_set()
+    {
+        var check = new ProcessorArchitectureCheck { Options = new SystemCheckOptions { ErrorIsWarning = true, Options = { ["allow"] = "sparc" } } };
+
+        Assert.Equal(SystemCheckStatus.Warning, (await check.Run()).status);
+    }
+
     [Theory]
     [InlineData(typeof(MinimumMemoryCheck), "required >= 8 GB")]
     [InlineData(typeof(FreeMemoryCheck), "required >= 2 GB")]

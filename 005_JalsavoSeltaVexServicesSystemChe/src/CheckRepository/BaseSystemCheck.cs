@@ -29,6 +29,13 @@ public abstract class BaseSystemCheck : ISystemCheck
 
     public SystemCheckOptions? Options { get; set; }
 
+    /// <summary>
+    /// A shortfall becomes a warning only when ErrorIsWarning is true; otherwise, including with
+    /// no Options, it fails.
+    /// </summary>
+    protected SystemCheckStatus ShortfallStatus =>
+        Options?.ErrorIsWarning == true ? SystemCheckStatus.Warning : SystemCheckStatus.Failed;
+
     public abstract Task<bool> Initialize();
 
     public abstract Task<(SystemCheckStatus status, string? details)> Run();

@@ -53,15 +53,7 @@ namespace Jalsavo.SeltaVex.Services.SystemCheck.CheckRepository.ConcreteTests
 
             var display = $"{(isValid ? PassedSymbol : "❌")} {description} (required >= {minMajor}.0)";
 
-            // A shortfall becomes a warning only when ErrorIsWarning is true; otherwise, including
-            // with no Options, it fails.
-            return Task.FromResult((
-                isValid
-                    ? SystemCheckStatus.Passed
-                    : Options?.ErrorIsWarning == true
-                        ? SystemCheckStatus.Warning
-                        : SystemCheckStatus.Failed,
-                display));
+            return Task.FromResult((isValid ? SystemCheckStatus.Passed : ShortfallStatus, display));
 
         }
 

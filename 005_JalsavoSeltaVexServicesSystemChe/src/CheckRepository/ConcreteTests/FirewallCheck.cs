@@ -93,7 +93,7 @@ public class FirewallCheck : BaseSystemCheck
             {
                 // With ErrorIsWarning unset or false, a blocking rule fails the check; only an
                 // explicit true downgrades it to a warning.
-                status = Options?.ErrorIsWarning.GetValueOrDefault() == true ? SystemCheckStatus.Warning : SystemCheckStatus.Failed;
+                status = ShortfallStatus;
                 // The verdict goes at the front of the report so it appears ahead of the
                 // per-profile and per-rule details.
                 report.Insert(0, $"{"❌"} An enabled blocking rule will prevent inbound TCP {port}\n");

@@ -25,11 +25,7 @@ public class OperatingSystemCheck : BaseSystemCheck
         var display = $"{(isValid ? PassedSymbol : FailedSymbol)} {description} (required Windows 10 or later)";
 
         return Task.FromResult<(SystemCheckStatus, string?)>((
-            isValid
-                ? SystemCheckStatus.Passed
-                : Options?.ErrorIsWarning == true
-                    ? SystemCheckStatus.Warning
-                    : SystemCheckStatus.Failed,
+            isValid ? SystemCheckStatus.Passed : ShortfallStatus,
             display));
     }
 }

@@ -55,7 +55,7 @@ public class PortAvailabilityCheck : BaseSystemCheck
         }
 
         return Task.FromResult<(SystemCheckStatus, string?)>((
-            Options?.ErrorIsWarning == true ? SystemCheckStatus.Warning : SystemCheckStatus.Failed,
+            ShortfallStatus,
             report.ToString().TrimEnd()));
     }
 

@@ -28,11 +28,7 @@ public class ProcessorArchitectureCheck : BaseSystemCheck
         var display = $"{(isValid ? PassedSymbol : FailedSymbol)} {architecture} (allowed: {(allowed.Length == 0 ? "any" : string.Join(", ", allowed))})";
 
         return Task.FromResult<(SystemCheckStatus, string?)>((
-            isValid
-                ? SystemCheckStatus.Passed
-                : Options?.ErrorIsWarning == true
-                    ? SystemCheckStatus.Warning
-                    : SystemCheckStatus.Failed,
+            isValid ? SystemCheckStatus.Passed : ShortfallStatus,
             display));
     }
 }

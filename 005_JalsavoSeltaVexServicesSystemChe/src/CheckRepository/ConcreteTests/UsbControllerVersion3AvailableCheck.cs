@@ -17,10 +17,8 @@ public class UsbControllerVersion3AvailableCheck : BaseSystemCheck
 
     public override Task<(SystemCheckStatus status, string? details)> Run()
     {
-        var failed = Options?.ErrorIsWarning == true ? SystemCheckStatus.Warning : SystemCheckStatus.Failed;
-
         if (!OperatingSystem.IsWindows())
-            return Task.FromResult<(SystemCheckStatus, string?)>((failed, "USB 3 controller check is only supported on Windows."));
+            return Task.FromResult<(SystemCheckStatus, string?)>((ShortfallStatus, "USB 3 controller check is only supported on Windows."));
 
         var report = new StringBuilder();
         try
@@ -38,11 +36,11 @@ public class UsbControllerVersion3AvailableCheck : BaseSystemCheck
             foreach (var name in names)
                 report.AppendLine($"   {(IsUsb3(name) ? PassedSymbol : "•")} {name}");
 
-            return Task.FromResult<(SystemCheckStatus, string?)>((usb3.Count > 0 ? SystemCheckStatus.Passed : failed, report.ToString().TrimEnd()));
+            return Task.FromResult<(SystemCheckStatus, string?)>((usb3.Count > 0 ? SystemCheckStatus.Passed : ShortfallStatus, report.ToString().TrimEnd()));
         }
         catch (Exception ex)
         {
-            return Task.FromResult<(SystemCheckStatus, string?)>((failed, $"{FailedSymbol} WMI query failed: {ex.Message}"));
+            return Task.FromResult<(SystemCheckStatus, string?)>((ShortfallStatus, $"{FailedSymbol} WMI query failed: {ex.Message}"));
         }
     }
 

@@ -25,10 +25,8 @@ public class UsbStorageAccessCheck : BaseSystemCheck
 
     public override Task<(SystemCheckStatus status, string? details)> Run()
     {
-        var failed = Options?.ErrorIsWarning == true ? SystemCheckStatus.Warning : SystemCheckStatus.Failed;
-
         if (!OperatingSystem.IsWindows())
-            return Task.FromResult<(SystemCheckStatus, string?)>((failed, "USB storage access check is only supported on Windows."));
+            return Task.FromResult<(SystemCheckStatus, string?)>((ShortfallStatus, "USB storage access check is only supported on Windows."));
 
         var report = new StringBuilder();
         try
@@ -64,11 +62,11 @@ public class UsbStorageAccessCheck : BaseSystemCheck
             if (!blocked)
                 report.AppendLine($"{PassedSymbol} No policy blocks removable storage");
 
-            return Task.FromResult<(SystemCheckStatus, string?)>((blocked ? failed : SystemCheckStatus.Passed, report.ToString().TrimEnd()));
+            return Task.FromResult<(SystemCheckStatus, string?)>((blocked ? ShortfallStatus : SystemCheckStatus.Passed, report.ToString().TrimEnd()));
         }
         catch (Exception ex)
         {
-            return Task.FromResult<(SystemCheckStatus, string?)>((failed, $"{FailedSymbol} Registry read failed: {ex.Message}"));
+            return Task.FromResult<(SystemCheckStatus, string?)>((ShortfallStatus, $"{FailedSymbol} Registry read failed: {ex.Message}"));
         }
     }
 

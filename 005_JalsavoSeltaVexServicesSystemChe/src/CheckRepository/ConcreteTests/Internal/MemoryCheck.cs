@@ -38,11 +38,7 @@ public abstract class MemoryCheck : BaseSystemCheck
             isValid ? PassedSymbol : FailedSymbol, description, requiredGb);
 
         return Task.FromResult<(SystemCheckStatus, string?)>((
-            isValid
-                ? SystemCheckStatus.Passed
-                : Options?.ErrorIsWarning == true
-                    ? SystemCheckStatus.Warning
-                    : SystemCheckStatus.Failed,
+            isValid ? SystemCheckStatus.Passed : ShortfallStatus,
             display));
     }
 }
