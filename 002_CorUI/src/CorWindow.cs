@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -247,11 +248,13 @@ public abstract class CorWindow : ComponentBase
                 // "{id:int}" match neither pattern and are never filled here.
                 if (param.Value != null)
                 {
-                    // Both the "{Id}" and "{Id?}" forms are replaced, ignoring case. Example:
+                    // Both the "{Id}" and "{Id?}" forms are replaced, ignoring case, with the
+                    // value in invariant form and escaped as one path segment. Example:
                     // "/user/{Id}/{Tab?}" with Id = 5 and Tab null becomes "/user/5/{Tab?}", then
                     // "/user/5".
-                    contentPath = contentPath.Replace($"{{{param.Key}}}", param.Value.ToString() ?? "", StringComparison.OrdinalIgnoreCase);
-                    contentPath = contentPath.Replace($"{{{param.Key}?}}", param.Value.ToString() ?? "", StringComparison.OrdinalIgnoreCase);
+                    var value = Uri.EscapeDataString(Convert.ToString(param.Value, CultureInfo.InvariantCulture) ?? "");
+                    contentPath = contentPath.Replace($"{{{param.Key}}}", value, StringComparison.OrdinalIgnoreCase);
+                    contentPath = contentPath.Replace($"{{{param.Key}?}}", value, StringComparison.OrdinalIgnoreCase);
                 }
             }
             // The slash-prefixed pass runs first so that "/a/{b?}" becomes "/a" rather than "/a/".
@@ -285,7 +288,7 @@ public abstract class CorWindow : ComponentBase
         var paramMatches = Regex.Matches(contentPath, @"\{[^}]+\}");
         for (int i = 0; i < paramMatches.Count && i < args.Length; i++)
         {
-            contentPath = contentPath.Replace(paramMatches[i].Value, args[i]?.ToString() ?? "");
+            contentPath = contentPath.Replace(paramMatches[i].Value, Uri.EscapeDataString(Convert.ToString(args[i], CultureInfo.InvariantCulture) ?? ""));
         }
 
         contentPath = Regex.Replace(contentPath, @"/\{[^}]+\?}", "");

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Reflection;
 using Bunit;
 using CorUI;
@@ -123,6 +124,22 @@ public class CorUITests : BunitContext, IAsyncLifetime
     }
 
     [Fact]
+    public void ProgressBar_and_ProgressCircle_write_their_percent_with_a_decimal_point_in_a_comma_culture()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal("width:12.5%", Render<ProgressBar>(p => p.Add(b => b.Value, 12.5)).Find(".progress-bar-fill").GetAttribute("style"));
+            Assert.Equal("--progress:12.5;", Render<ProgressCircle>(p => p.Add(c => c.Value, 0.125)).Find("svg").GetAttribute("style"));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
     public void Menu_opens_and_closes()
     {
         var module = JSInterop.SetupModule("./_content/CorUI/Controls/Menu.razor.js");
@@ -167,4 +184,24 @@ public class CorUITests : BunitContext, IAsyncLifetime
         // Reopened from the toolbar, the sidebar is remembered open too.
         Assert.Equal("false", storage.Invocations["setItem"].Last(i => (string?)i.Arguments[0] == "NavigationSplitView-collapsed").Arguments[1]);
     }
+
+    [Fact]
+    public void NavigationSplitView_expands_from_its_toggle_notifying_once_and_from_a_reference_storing_it()
+    {
+        var storage = JSInterop.SetupModule("./_content/CorUI/js/viewStorage.js");
+        var changes = new List<bool>();
+        var view = Render<NavigationSplitView>(p => p
+            .Add(v => v.Sidebar, "<nav>side</nav>")
+            .Add(v => v.CollapsedChanged, changes.Add));
+
+        view.Find(".sidebar-left button.nav").Click();
+        view.Find(".sidebar-left button.nav").Click();
+        Assert.Equal([true, false], changes);
+
+        view.Find(".sidebar-left button.nav").Click();
+        view.InvokeAsync(view.Instance.ExpandSidebar);
+        Assert.DoesNotContain("collapsed", view.Find(".sidebar-left").ClassName);
+        Assert.Equal("false", storage.Invocations["setItem"].Last(i => (string?)i.Arguments[0] == "NavigationSplitView-collapsed").Arguments[1]);
+    }
+
 }

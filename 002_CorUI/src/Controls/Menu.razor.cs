@@ -225,8 +225,15 @@ public class Menu : ComponentBase, IAsyncDisposable
     public async ValueTask DisposeAsync()
     {
         _dotNetRef?.Dispose();
-        if (_jsModule is not null)
-            await _jsModule.DisposeAsync();
+        // Releasing the module fails once the circuit is gone, as when the tab is closed.
+        try
+        {
+            if (_jsModule is not null)
+                await _jsModule.DisposeAsync();
+        }
+        catch (JSDisconnectedException)
+        {
+        }
 
         // Prevents a disposed menu from being closed later by another menu opening.
         if (_currentOpenMenu == this) _currentOpenMenu = null;
@@ -272,11 +279,11 @@ public class Menu : ComponentBase, IAsyncDisposable
         
         var elapsed = (DateTime.Now - _touchStartTime.Value).TotalMilliseconds;
         
-        // Opens at the start position only after 500 ms; the menu opens on release, not while
-        // still pressing.
+        // Opens at the start position only after 500 ms, as a context menu does; the menu opens
+        // on release, not while still pressing.
         if (elapsed >= LongPressThresholdMs)
         {
-            await OpenMenuAtPosition(_touchStartX, _touchStartY);
+            await OpenContextMenu(new MouseEventArgs { ClientX = _touchStartX, ClientY = _touchStartY });
         }
         
         _touchStartTime = null;

@@ -590,6 +590,7 @@ public class NavigationSplitView : ComponentBase, IDisposable
         _currentWidth = Math.Max(_lastExpandedWidth, EffectiveMinWidth);
         _lastExpandedWidth = _currentWidth;
 
+        PersistState();
         _ = NotifyLeftCollapsedChangedAsync();
 
         StateHasChanged();
@@ -607,6 +608,7 @@ public class NavigationSplitView : ComponentBase, IDisposable
         _currentRightWidth = Math.Max(_lastExpandedRightWidth, RightEffectiveMinWidth);
         _lastExpandedRightWidth = _currentRightWidth;
 
+        PersistState();
         _ = NotifyRightCollapsedChangedAsync();
 
         StateHasChanged();
@@ -630,7 +632,9 @@ public class NavigationSplitView : ComponentBase, IDisposable
         }
         else
         {
+            // ExpandSidebar has already notified the parent.
             ExpandSidebar();
+            notify = false;
         }
 
         if (persistState)
@@ -666,6 +670,7 @@ public class NavigationSplitView : ComponentBase, IDisposable
         else
         {
             ExpandRightSidebar();
+            notify = false;
         }
 
         if (persistState)

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.CompilerServices;
 #pragma warning disable 1591
@@ -27,10 +28,11 @@ namespace CorUI.Controls
             __builder.OpenElement(6, "div");
             __builder.AddAttribute(7, "class", "progress-bar-fill");
             // The percentage goes straight into the inline width, so it must stay between 0 and
-            // 100 for the fill to remain inside the track.
+            // 100 for the fill to remain inside the track, and is written with a decimal point
+            // whatever the culture.
             __builder.AddAttribute(8, "style", "width:" + 
             #nullable restore
-                                             Percent
+                                             Percent.ToString(CultureInfo.InvariantCulture)
 
 #nullable disable
             + 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.CompilerServices;
 using Microsoft.AspNetCore.Components.Web;
@@ -26,10 +27,10 @@ namespace CorUI.Controls
 #nullable disable
             );
             // The percentage reaches the stylesheet as the custom property --progress, with no
-            // unit.
+            // unit and with a decimal point whatever the culture.
             __builder.AddAttribute(5, "style", "--progress:" + 
 #nullable restore
-                             Percent
+                             Percent.ToString(CultureInfo.InvariantCulture)
 
 #nullable disable
             + ";");

@@ -392,8 +392,8 @@ namespace CorUI.Controls
         }
 
         /// <summary>
-        /// Unregistering may fail if the circuit is already gone, so those errors are swallowed
-        /// before the object references are released.
+        /// Unregistering and releasing the module may fail if the circuit is already gone, so those
+        /// errors are swallowed.
         /// </summary>
         public async ValueTask DisposeAsync()
         {
@@ -413,7 +413,13 @@ namespace CorUI.Controls
 
             if (_jsModule is not null)
             {
-                await _jsModule.DisposeAsync();
+                try
+                {
+                    await _jsModule.DisposeAsync();
+                }
+                catch (JSDisconnectedException)
+                {
+                }
                 _jsModule = null;
             }
         }
@@ -446,8 +452,9 @@ namespace CorUI.Controls
             else
             {
                 // Remembers the height in use at collapse so that reopening restores it. It never
-                // stores less than the minimum.
-                _lastExpandedHeight = Math.Max(_currentHeight, MinBottomHeight);
+                // stores less than the minimum, and an already closed panel keeps what it has.
+                if (wasOpen)
+                    _lastExpandedHeight = Math.Max(_currentHeight, MinBottomHeight);
                 _currentHeight = 0f;
             }
 

@@ -31,8 +31,10 @@ public sealed class WebDialogService : IDialogService
     public async Task OpenDialog(DialogConfiguration config)
     {
         var tcs = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
-        // Reusing an id replaces the earlier state, so the earlier OpenDialog caller's task never
-        // completes.
+        // Reusing an id replaces the earlier state; the earlier OpenDialog caller's task completes
+        // then, so it does not wait for a dialog that can no longer be closed.
+        if (_activeDialogs.TryGetValue(config.Id, out var earlier))
+            earlier.CompletionSource.TrySetResult();
         _activeDialogs[config.Id] = new DialogState(config, tcs);
 
         var handler = DialogRequested;
