@@ -372,6 +372,9 @@ public partial class BlazorHostWindow : Window, IDisposable
         }
 
         _disposed = true;
+        // A non-dialog window has no Closed handler of its own, so its application-wide handler
+        // goes here.
+        DetachDispatcherExceptionHandler();
 
         try
         {
@@ -380,17 +383,18 @@ public partial class BlazorHostWindow : Window, IDisposable
         }
         catch { }
 
+        var webViewReleased = Task.CompletedTask;
         try
         {
             // The web view is released before the scope, because its Services come from that
-            // scope.
+            // scope; the scope goes on this dispatcher once an asynchronous release has finished.
             if (WindowMainWebView is IAsyncDisposable asyncDisposable)
-                _ = asyncDisposable.DisposeAsync();
+                webViewReleased = asyncDisposable.DisposeAsync().AsTask();
             else if (WindowMainWebView is IDisposable disposable)
                 disposable.Dispose();
         }
         catch { }
 
-        _scope.Dispose();
+        _ = webViewReleased.ContinueWith(_ => _scope.Dispose(), TaskScheduler.FromCurrentSynchronizationContext());
     }
 }

@@ -6,7 +6,7 @@ namespace CorUI.Wpf;
 
 public sealed class ViewStorage: IViewStorage
 {
-    private static NameValueCollection ViewStorageSettings => new NameValueCollection();
+    private static readonly NameValueCollection ViewStorageSettings = new NameValueCollection();
 
     /// <summary>
     /// A missing key reads as an empty string, which fails to parse, so it yields false.

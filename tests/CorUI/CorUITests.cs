@@ -204,4 +204,13 @@ public class CorUITests : BunitContext, IAsyncLifetime
         Assert.Equal("false", storage.Invocations["setItem"].Last(i => (string?)i.Arguments[0] == "NavigationSplitView-collapsed").Arguments[1]);
     }
 
+    [Fact]
+    public async Task Wpf_ViewStorage_reads_back_what_was_written()
+    {
+        await new global::CorUI.Wpf.ViewStorage().SetInt("count", 3);
+        await new global::CorUI.Wpf.ViewStorage().SetBool("open", true);
+
+        Assert.Equal(3, await new global::CorUI.Wpf.ViewStorage().GetInt("count"));
+        Assert.True(await new global::CorUI.Wpf.ViewStorage().GetBool("open"));
+    }
 }
