@@ -173,12 +173,13 @@ public partial class App : Application
 
 
     /// <inheritdoc />
-    protected override async void OnExit(ExitEventArgs e)
+    protected override void OnExit(ExitEventArgs e)
     {
-        // _host is null in CLI mode or if the build failed, so there is nothing to stop.
+        // _host is null in CLI mode or if the build failed, so there is nothing to stop. The stop
+        // is waited for off the UI thread, so the process does not end before it.
         if (_host != null)
         {
-            await _host.StopAsync();
+            Task.Run(() => _host.StopAsync()).GetAwaiter().GetResult();
             _host.Dispose();
         }
 
