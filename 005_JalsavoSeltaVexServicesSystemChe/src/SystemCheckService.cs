@@ -93,8 +93,8 @@ public class SystemCheckService : ISystemCheckService
     }
 
     /// <summary>
-    /// Every check is initialized before any check runs. A check whose initialization threw stays
-    /// Failed and is never run.
+    /// Every check is initialized before any check runs. A check whose initialization threw or
+    /// returned false stays Failed and is never run.
     /// </summary>
     public async Task<bool> RunChecks(SystemCheckRun checkRun, Action<SystemCheckResult>? onCheckUpdated = null)
     {
@@ -103,8 +103,10 @@ public class SystemCheckService : ISystemCheckService
             ChangeStatus(result, SystemCheckStatus.Initializing, null, onCheckUpdated);
             try
             {
-                await Helpers.AsyncHelper.RunInThread(result.Check.Initialize);
-                ChangeStatus(result, SystemCheckStatus.Initialized, null, onCheckUpdated);
+                if (await Helpers.AsyncHelper.RunInThread(result.Check.Initialize))
+                    ChangeStatus(result, SystemCheckStatus.Initialized, null, onCheckUpdated);
+                else
+                    ChangeStatus(result, SystemCheckStatus.Failed, "Initialize failed", onCheckUpdated);
             }
             catch (Exception ex)
             {

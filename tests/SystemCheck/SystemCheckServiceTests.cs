@@ -42,6 +42,11 @@ public class SystemCheckServiceTests
         }
     }
 
+    public class InitFalseCheck : InitThrowsCheck
+    {
+        public override Task<bool> Initialize() => Task.FromResult(false);
+    }
+
     public class RunThrowsCheck : FakeCheck
     {
         public override Task<(SystemCheckStatus status, string? details)> Run() => throw new IOException("broken");
@@ -69,14 +74,14 @@ public class SystemCheckServiceTests
     public async Task RunChecks_FailedInitializeNeverRuns_ThrowingRunFails_CallbackSeesEachChange()
     {
         var service = new SystemCheckService();
-        var run = service.SpawnSystemCheckRun(typeof(InitThrowsCheck), typeof(RunThrowsCheck), typeof(FakeCheck));
+        var run = service.SpawnSystemCheckRun(typeof(InitThrowsCheck), typeof(RunThrowsCheck), typeof(FakeCheck), typeof(InitFalseCheck));
         var runsBefore = FakeCheck.Runs;
         var seen = new List<(string, SystemCheckStatus)>();
 
         await service.RunChecks(run, r => seen.Add((r.Check.GetType().Name, r.Status)));
 
         Assert.Equal(runsBefore, FakeCheck.Runs);
-        Assert.Equal([SystemCheckStatus.Failed, SystemCheckStatus.Failed, SystemCheckStatus.Passed], run.Results.Select(r => r.Status));
+        Assert.Equal([SystemCheckStatus.Failed, SystemCheckStatus.Failed, SystemCheckStatus.Passed, SystemCheckStatus.Failed], run.Results.Select(r => r.Status));
         Assert.Contains("no init", run.Results[0].Details);
         Assert.Contains("broken", run.Results[1].Details);
         Assert.Equal(
@@ -84,6 +89,7 @@ public class SystemCheckServiceTests
             ("InitThrowsCheck", SystemCheckStatus.Initializing), ("InitThrowsCheck", SystemCheckStatus.Failed),
             ("RunThrowsCheck", SystemCheckStatus.Initializing), ("RunThrowsCheck", SystemCheckStatus.Initialized),
             ("FakeCheck", SystemCheckStatus.Initializing), ("FakeCheck", SystemCheckStatus.Initialized),
+            ("InitFalseCheck", SystemCheckStatus.Initializing), ("InitFalseCheck", SystemCheckStatus.Failed),
             ("RunThrowsCheck", SystemCheckStatus.Running), ("RunThrowsCheck", SystemCheckStatus.Failed),
             ("FakeCheck", SystemCheckStatus.Running), ("FakeCheck", SystemCheckStatus.Passed)
         ], seen);

@@ -40,7 +40,8 @@ public class AntivirusInfoCheck : BaseSystemCheck
                 "SELECT displayName, productState, pathToSignedProductExe FROM AntiVirusProduct");
 
             // Materialised once, so the count and the loop see the same products.
-            var products = searcher.Get().Cast<ManagementBaseObject>().ToList();
+            using var results = searcher.Get();
+            var products = results.Cast<ManagementBaseObject>().ToList();
 
             if (products.Count == 0)
             {
@@ -52,6 +53,7 @@ public class AntivirusInfoCheck : BaseSystemCheck
 
                 foreach (var product in products)
                 {
+                    using var owned = product;
                     var name = product["displayName"] as string ?? "(unnamed)";
                     // A missing productState decodes as 0, giving "inactive, definitions
                     // up-to-date (state 0x000000)".

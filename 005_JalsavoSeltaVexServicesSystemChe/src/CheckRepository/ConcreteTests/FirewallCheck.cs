@@ -117,8 +117,8 @@ public class FirewallCheck : BaseSystemCheck
     }
 
     /// <summary>
-    /// This returns an empty list, not an exception, when enumerating the rules fails, so the
-    /// report then shows "no rules".
+    /// This throws when enumerating the rules fails, so the check fails instead of reporting "no
+    /// rules" it never read.
     /// </summary>
     private static List<RuleSummary> CollectMatchingRules(object firewall, int port)
     {
@@ -159,9 +159,9 @@ public class FirewallCheck : BaseSystemCheck
                 }
             }
         }
-        catch
+        catch (Exception ex)
         {
-            // Ignore aggregation failures — overall summary still printed.
+            throw new InvalidOperationException("could not read the firewall rules: " + ex.Message, ex);
         }
         return list;
     }
