@@ -36,7 +36,8 @@ public class IdsCameraDeviceCheck : BaseSystemCheck
             const string query = "SELECT Name, Status, PNPDeviceID FROM Win32_PnPEntity " +
                                  @"WHERE DeviceID LIKE 'USB\\VID_1409%'";
             using var searcher = new ManagementObjectSearcher(query);
-            var devices = searcher.Get().Cast<ManagementBaseObject>().ToList();
+            using var results = searcher.Get();
+            var devices = results.Cast<ManagementBaseObject>().ToList();
 
             // No camera is a warning rather than an error, even without ErrorIsWarning.
             if (devices.Count == 0)
@@ -64,6 +65,7 @@ public class IdsCameraDeviceCheck : BaseSystemCheck
             int notHighSpeed = 0;
             foreach (var device in devices)
             {
+                using var owned = device;
                 string name = device["Name"] as string ?? "(unnamed)";
                 string status = device["Status"] as string ?? "?";
                 string? pnpDeviceId = device["PNPDeviceID"] as string;
