@@ -632,9 +632,9 @@ public class NavigationSplitView : ComponentBase, IDisposable
         }
         else
         {
-            // ExpandSidebar has already notified the parent.
+            // ExpandSidebar has already stored the state and notified the parent.
             ExpandSidebar();
-            notify = false;
+            persistState = notify = false;
         }
 
         if (persistState)
@@ -670,7 +670,7 @@ public class NavigationSplitView : ComponentBase, IDisposable
         else
         {
             ExpandRightSidebar();
-            notify = false;
+            persistState = notify = false;
         }
 
         if (persistState)
