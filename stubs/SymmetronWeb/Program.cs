@@ -1,6 +1,6 @@
-// Stand-in for the WPF host (008), which does not run off Windows: it starts Symmetron the way
-// App.OnStartup does, with CorUI's web services in place of the WPF ones, and serves the UI to a
-// browser with interactive server rendering on the URL that --urls gives.
+// Stand-in for the WPF host (Jalsavo.Symmetron.Host), which does not run off Windows: it starts
+// Symmetron the way App.OnStartup does, with CorUI's web services in place of the WPF ones, and
+// serves the UI to a browser with interactive server rendering on the URL that --urls gives.
 using System.Globalization;
 using CorUI;
 using CorUI.Services;
