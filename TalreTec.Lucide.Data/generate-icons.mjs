@@ -1,4 +1,4 @@
-// Writes one class per icon that LucideLookupDictionary.2.cs creates and no file in src/ holds,
+// Writes one class per icon that LucideLookupDictionary.Icons.cs creates and no file here holds,
 // from node_modules/lucide-static/icons/<name>.svg, in the shape of the committed icon classes.
 // Run by the GenerateLucideIcons target in TalreTec.Lucide.Data.csproj: node generate-icons.mjs <outDir>
 import fs from 'node:fs';
@@ -17,7 +17,7 @@ for (const f of fs.readdirSync(src).filter(f => f.endsWith('.cs')))
 const svgByKey = new Map(fs.readdirSync(iconsDir).filter(f => f.endsWith('.svg'))
 	.map(f => [f.slice(0, -4).replaceAll('-', ''), path.join(iconsDir, f)]));
 
-const dictionary = fs.readFileSync(path.join(src, 'LucideLookupDictionary.2.cs'), 'utf8');
+const dictionary = fs.readFileSync(path.join(src, 'LucideLookupDictionary.Icons.cs'), 'utf8');
 fs.rmSync(outDir, { recursive: true, force: true });
 fs.mkdirSync(outDir, { recursive: true });
 let written = 0;
