@@ -1,5 +1,3 @@
-using System.Collections.Immutable;
-
 namespace TalreTec.Lucide.Data;
 
 public partial class LucideLookupDictionary : ILucideLookupDictionary

@@ -4,7 +4,7 @@ namespace TalreTec.Lucide.Data;
 /// Holds one icon's SVG markup in six fixed forms. Every form carries the same two path shapes, so
 /// a change to one path must be copied into all six strings or the forms will draw different icons.
 /// </summary>
-public class SquareRoundCorner(): ILucideIconData
+public class SquareRoundCorner : ILucideIconData
 {
     /// <summary>
     /// Multi-line form with the licence comment first, for pasting straight into a page.

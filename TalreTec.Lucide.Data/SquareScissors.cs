@@ -5,7 +5,7 @@ namespace TalreTec.Lucide.Data;
 /// same order. An edit to any coordinate must be repeated in every string, or the forms will drift
 /// apart.
 /// </summary>
-public class SquareScissors(): ILucideIconData
+public class SquareScissors : ILucideIconData
 {
     /// <summary>
     /// The shapes sit inside a 24 by 24 viewBox. The frame rect starts at 2 and is 20 wide, so it
