@@ -118,14 +118,14 @@ public partial class BlazorHostWindow : Window, IDisposable
 
     private void BlazorWebViewInitializing(object? sender, Microsoft.AspNetCore.Components.WebView.BlazorWebViewInitializingEventArgs e)
     {
-        var cm = WindowMainWebView.WebView;
-        cm.DefaultBackgroundColor = System.Drawing.Color.Transparent;
+        var webView = WindowMainWebView.WebView;
+        webView.DefaultBackgroundColor = System.Drawing.Color.Transparent;
 
-        cm.CoreWebView2InitializationCompleted += (w, a) =>
+        webView.CoreWebView2InitializationCompleted += (_, args) =>
         {
-            if (a.IsSuccess)
+            if (args.IsSuccess)
             {
-                _ = cm.CoreWebView2;
+                _ = webView.CoreWebView2;
             }
         };
     }
