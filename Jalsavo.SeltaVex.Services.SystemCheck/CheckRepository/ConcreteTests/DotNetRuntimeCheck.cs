@@ -51,7 +51,7 @@ namespace Jalsavo.SeltaVex.Services.SystemCheck.CheckRepository.ConcreteTests
 
             var description = $"{Environment.Version} ({RuntimeInformation.FrameworkDescription})";
 
-            var display = $"{(isValid ? PassedSymbol : "❌")} {description} (required >= {minMajor}.0)";
+            var display = $"{(isValid ? PassedSymbol : FailedSymbol)} {description} (required >= {minMajor}.0)";
 
             return Task.FromResult((isValid ? SystemCheckStatus.Passed : ShortfallStatus, display));
 

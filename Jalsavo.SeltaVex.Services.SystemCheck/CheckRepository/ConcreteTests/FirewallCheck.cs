@@ -81,7 +81,7 @@ public class FirewallCheck : BaseSystemCheck
                     var state = rule.Enabled ? "enabled" : "disabled";
                     // The indicator shows an error only for enabled blocking rules. Disabled
                     // blocking rules get a neutral bullet because they have no effect.
-                    var indicator = rule.Action ? PassedSymbol : (rule.Enabled ? "❌" : "•");
+                    var indicator = rule.Action ? PassedSymbol : (rule.Enabled ? FailedSymbol : "•");
                     report.AppendLine($"   {indicator} [{action}] {rule.Name} — {state}");
                 }
             }
@@ -96,7 +96,7 @@ public class FirewallCheck : BaseSystemCheck
                 status = ShortfallStatus;
                 // The verdict goes at the front of the report so it appears ahead of the
                 // per-profile and per-rule details.
-                report.Insert(0, $"{"❌"} An enabled blocking rule will prevent inbound TCP {port}\n");
+                report.Insert(0, $"{FailedSymbol} An enabled blocking rule will prevent inbound TCP {port}\n");
             }
             else if (!allProfilesEnabled)
                 status = SystemCheckStatus.Warning;
