@@ -17,7 +17,7 @@ namespace Jalsavo.SeltaVex.Services.SystemCheck.CheckRepository.ConcreteTests
 
         public override IReadOnlyList<string> Tags { get; } =
          [
-                "kind:runtime"
+                SystemCheckTags.KindRuntime
          ];
 
         /// <summary>

@@ -23,7 +23,7 @@ public class FirewallCheck : BaseSystemCheck
 
     public override string Name => "Windows Firewall";
 
-    public override IReadOnlyList<string> Tags { get; } = ["platform:windows", "kind:network"];
+    public override IReadOnlyList<string> Tags { get; } = [SystemCheckTags.PlatformWindows, SystemCheckTags.KindNetwork];
 
     public override Task<bool> Initialize() => Task.FromResult(true);
 
