@@ -62,7 +62,7 @@ public class IdsCameraDeviceCheck : BaseSystemCheck
 
             // Counts anything not SuperSpeed, including Unknown, so an unresolved port speed also
             // yields the warning.
-            int notHighSpeed = 0;
+            int notSuperSpeed = 0;
             foreach (var device in devices)
             {
                 using var owned = device;
@@ -74,7 +74,7 @@ public class IdsCameraDeviceCheck : BaseSystemCheck
                 var speed = pnpDeviceId is not null ? GetUsbConnectionSpeed(pnpDeviceId) : UsbConnectionSpeed.Unknown;
                 if (speed != UsbConnectionSpeed.SuperSpeed)
                 {
-                    notHighSpeed++;
+                    notSuperSpeed++;
                 }
 
                 details.AppendLine($"   {bullet} {name} [{status}] — {SpeedLabel(speed)}");
@@ -90,7 +90,7 @@ public class IdsCameraDeviceCheck : BaseSystemCheck
                     details.ToString().TrimEnd()));
             }
 
-            if (notHighSpeed > 0)
+            if (notSuperSpeed > 0)
             {
                 details.AppendLine("⚠️ At least one camera is not connected at USB 3.0 SuperSpeed. Re-plug it into a USB 3.0 port (typically blue) to ensure full bandwidth.");
                 return Task.FromResult<(SystemCheckStatus, string)>((
