@@ -217,7 +217,7 @@ public class AppearanceElementsInstallationCheck : BaseSystemCheck
 
     public override IReadOnlyList<string> Tags { get; } =
     [
-        "platform:windows",
+        SystemCheckTags.PlatformWindows,
         SystemCheckTags.Product("appearance-elements")
     ];
 }

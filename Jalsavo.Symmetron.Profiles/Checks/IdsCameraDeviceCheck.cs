@@ -163,8 +163,8 @@ public class IdsCameraDeviceCheck : BaseSystemCheck
 
     public override IReadOnlyList<string> Tags { get; } =
     [
-        "platform:windows",
-        "kind:hardware",
+        SystemCheckTags.PlatformWindows,
+        SystemCheckTags.KindHardware,
         SystemCheckTags.Product("appearance-elements")
     ];
 }

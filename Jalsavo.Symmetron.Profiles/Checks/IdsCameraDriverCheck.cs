@@ -82,8 +82,8 @@ public class IdsCameraDriverCheck : BaseSystemCheck
 
     public override IReadOnlyList<string> Tags { get; } =
     [
-        "platform:windows",
-        "kind:driver",
+        SystemCheckTags.PlatformWindows,
+        SystemCheckTags.KindDriver,
         SystemCheckTags.Product("appearance-elements")
     ];
 }
