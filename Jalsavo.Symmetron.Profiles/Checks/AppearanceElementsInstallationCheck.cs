@@ -94,7 +94,7 @@ public class AppearanceElementsInstallationCheck : BaseSystemCheck
             using var uninstallKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(hivePath);
             if (uninstallKey is null) return null;
 
-            string? firstValidVersion = null;
+            string? chosenVersion = null;
             foreach (var subKeyName in uninstallKey.GetSubKeyNames())
             {
                 using var subKey = uninstallKey.OpenSubKey(subKeyName);
@@ -119,13 +119,13 @@ public class AppearanceElementsInstallationCheck : BaseSystemCheck
                 details.AppendLine($"☑️ Registered in Windows Installer: {displayName} {displayVersion}" +
                     (isPreRelease ? " (pre-release)" : string.Empty));
 
-                if (!isPreRelease || firstValidVersion is null)
+                if (!isPreRelease || chosenVersion is null)
                 {
-                    firstValidVersion = displayVersion;
+                    chosenVersion = displayVersion;
                 }
             }
 
-            return firstValidVersion;
+            return chosenVersion;
         }
         catch (Exception ex)
         {
