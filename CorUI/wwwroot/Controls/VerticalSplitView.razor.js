@@ -1,4 +1,4 @@
-// Drag-to-resize of the bottom panel for VerticalSplitView.razor.Linikj.cs. Its limits and state
+// Drag-to-resize of the bottom panel for VerticalSplitView.razor.cs. Its limits and state
 // come from the data-vsplit-* attributes of .vertical-split__bottom; the result goes back through
 // OnDragEndAsync.
 
