@@ -228,7 +228,7 @@ public abstract class CorDialog : ComponentBase
     {
         // Passing null explicitly selects the configure overload. A bare Open<TDialog>() here
         // would bind back to this parameterless method and recurse without end.
-        return Open<TDialog>((Action<TDialog>?)null);
+        return Open<TDialog>(null);
     }
 
     /// <summary>

@@ -21,12 +21,12 @@ namespace CorUI.Controls
             __builder.AddAttribute(4, "class", "segmented-control-container");
             // --option-count lets the stylesheet size each segment and the pillow as a share of
             // the full width.
-            __builder.AddAttribute(5, "style", (string)(
+            __builder.AddAttribute(5, "style", 
 #nullable restore
                                             $"--option-count: {_totalOptions}"
 
 #nullable disable
-            ));
+            );
             __builder.AddAttribute(6, "b-zb7j53epdh");
 #nullable restore
              foreach (var option in Options)

@@ -151,12 +151,12 @@ namespace CorUI.Controls
 
 #nullable disable
                 __builder2.OpenComponent<global::TalreTec.Lucide.LucideIcon>(34);
-                __builder2.AddComponentParameter(35, "Name", (object)(
+                __builder2.AddComponentParameter(35, "Name", 
 #nullable restore
                                                    "panel-bottom"
 
 #nullable disable
-                ));
+                );
                 __builder2.CloseComponent();
 #nullable restore
                         }
