@@ -365,14 +365,11 @@ public class NavigationSplitView : ComponentBase, IDisposable
         // _lastExpandedWidth for the next expand.
         _currentWidth = _isCollapsed ? 0f : _lastExpandedWidth;
         _currentRightWidth = _isRightCollapsed ? 0f : _lastExpandedRightWidth;
-
-        return;
     }
 
     protected override async Task OnAfterRenderAsync(bool firstRender)
     {
         _ = firstRender;
-        return;
     }
     private float EffectiveMinWidth => Math.Max(0, MinSideBarWidth);
     private float DefaultWidth => Math.Max(SideBarWidth ?? 300, EffectiveMinWidth);
@@ -425,8 +422,6 @@ public class NavigationSplitView : ComponentBase, IDisposable
                 await SetRightSidebarCollapsedCoreAsync(shouldCollapse, updateLayout: false, persistState: true, notify: false);
             }
         }
-
-        return;
     }
 
     private void HandlePointerDown(PointerEventArgs args, DragTarget target)
