@@ -23,13 +23,13 @@ namespace Jalsavo.Symmetron.Layout
         {
             __builder.OpenComponent<CorUI.WindowHost>(0);
             __builder.AddComponentParameter(1, "Config", WindowContext.IsAvailable ? WindowContext.Config : new CorUI.WindowConfiguration { Id = string.Empty, ContentPath = "/" });
-            __builder.AddAttribute(2, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) =>
+            __builder.AddAttribute(2, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((childContentBuilder) =>
             {
-                __builder2.OpenElement(3, "main");
-                __builder2.AddAttribute(4, "class", "main-layout");
-                __builder2.AddAttribute(5, "b-cha3iwokyc");
-                __builder2.AddContent(6, Body);
-                __builder2.CloseElement();
+                childContentBuilder.OpenElement(3, "main");
+                childContentBuilder.AddAttribute(4, "class", "main-layout");
+                childContentBuilder.AddAttribute(5, "b-cha3iwokyc");
+                childContentBuilder.AddContent(6, Body);
+                childContentBuilder.CloseElement();
             }
             ));
             __builder.CloseComponent();
