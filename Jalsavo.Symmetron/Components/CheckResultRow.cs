@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 namespace Jalsavo.Symmetron.Components
 {
-    #line hidden
     using global::System;
     using global::System.Collections.Generic;
     using global::System.Linq;
@@ -119,7 +118,6 @@ namespace Jalsavo.Symmetron.Components
         }
         #pragma warning restore 1998
 #nullable restore
-#line 150 "CheckResultRow.razor"
        
     private const int CollapsedLineLimit = 8;
 
@@ -200,8 +198,6 @@ namespace Jalsavo.Symmetron.Components
         _ => "Pending",
     };
 
-#line default
-#line hidden
 #nullable disable
     }
 }

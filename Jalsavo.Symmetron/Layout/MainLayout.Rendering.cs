@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 namespace Jalsavo.Symmetron.Layout
 {
-    #line hidden
     using global::System;
     using global::System.Collections.Generic;
     using global::System.Linq;
