@@ -425,8 +425,8 @@ namespace Jalsavo.Symmetron.Pages
                     if (IsRunning)
                     {
                         builder.OpenComponent<Spinner>(94);
-                        // Passes the default value of the spinner size enum explicitly.
-                        builder.AddComponentParameter(95, "Size", default(Spinner.SpinnerSize));
+                        // Small, not the Spinner's own default of Medium.
+                        builder.AddComponentParameter(95, "Size", Spinner.SpinnerSize.Small);
                         builder.CloseComponent();
                         AddLabel(builder, 96, "Running…");
                     }
