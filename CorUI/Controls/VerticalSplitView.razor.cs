@@ -32,49 +32,49 @@ namespace CorUI.Controls
            _context
 
 #nullable disable
-            , 6, true, 7, (__builder2) => {
-                __builder2.OpenElement(8, "div");
-                __builder2.AddAttribute(9, "class", "vertical-split__main");
-                __builder2.AddAttribute(10, "b-d9ed9z78t7");
-                __builder2.AddContent(11, 
+            , 6, true, 7, (childContentBuilder) => {
+                childContentBuilder.OpenElement(8, "div");
+                childContentBuilder.AddAttribute(9, "class", "vertical-split__main");
+                childContentBuilder.AddAttribute(10, "b-d9ed9z78t7");
+                childContentBuilder.AddContent(11, 
 #nullable restore
                      ChildContent
 
 #nullable disable
                 );
-                __builder2.CloseElement();
+                childContentBuilder.CloseElement();
 #nullable restore
                 if (BottomPanel is not null)
                 {
 
 #nullable disable
-                __builder2.OpenElement(12, "div");
-                __builder2.AddAttribute(13, "class", "vertical-split__bottom");
-                __builder2.AddAttribute(14, "style", 
+                childContentBuilder.OpenElement(12, "div");
+                childContentBuilder.AddAttribute(13, "class", "vertical-split__bottom");
+                childContentBuilder.AddAttribute(14, "style", 
 #nullable restore
                                  BottomChromeStyle
 
 #nullable disable
                 );
-                __builder2.AddAttribute(15, "data-vsplit-min", 
+                childContentBuilder.AddAttribute(15, "data-vsplit-min", 
 #nullable restore
                                MinBottomHeight.ToString(CultureInfo.InvariantCulture)
 
 #nullable disable
                 );
-                __builder2.AddAttribute(16, "data-vsplit-max", 
+                childContentBuilder.AddAttribute(16, "data-vsplit-max", 
 #nullable restore
                                MaxBottomHeight.ToString(CultureInfo.InvariantCulture)
 
 #nullable disable
                 );
-                __builder2.AddAttribute(17, "data-vsplit-snap", 
+                childContentBuilder.AddAttribute(17, "data-vsplit-snap", 
 #nullable restore
                                SnapCloseFraction.ToString(CultureInfo.InvariantCulture)
 
 #nullable disable
                 );
-                __builder2.AddAttribute(18, "data-vsplit-open", 
+                childContentBuilder.AddAttribute(18, "data-vsplit-open", 
 #nullable restore
                              _isOpen ? "1" : "0"
 
@@ -83,62 +83,62 @@ namespace CorUI.Controls
                 // The data-vsplit-* attributes hand the limits and current state to the drag
                 // script. Invariant culture keeps decimal points stable whatever the user's
                 // locale.
-                __builder2.AddAttribute(19, "data-vsplit-last-expanded", 
+                childContentBuilder.AddAttribute(19, "data-vsplit-last-expanded", 
 #nullable restore
                                    _lastExpandedHeight.ToString("0.##", CultureInfo.InvariantCulture)
 
 #nullable disable
                 );
-                __builder2.AddAttribute(20, "data-vsplit-current-height", 
+                childContentBuilder.AddAttribute(20, "data-vsplit-current-height", 
 #nullable restore
                                     _currentHeight.ToString("0.##", CultureInfo.InvariantCulture)
 
 #nullable disable
                 );
-                __builder2.AddAttribute(21, "b-d9ed9z78t7");
-                __builder2.OpenElement(22, "div");
-                __builder2.AddAttribute(23, "class", "vertical-split__header vertical-split__drag");
-                __builder2.AddAttribute(24, "b-d9ed9z78t7");
+                childContentBuilder.AddAttribute(21, "b-d9ed9z78t7");
+                childContentBuilder.OpenElement(22, "div");
+                childContentBuilder.AddAttribute(23, "class", "vertical-split__header vertical-split__drag");
+                childContentBuilder.AddAttribute(24, "b-d9ed9z78t7");
 #nullable restore
                      if (ShowToggle)
                     {
 
 #nullable disable
-                __builder2.OpenElement(25, "button");
-                __builder2.AddAttribute(26, "type", "button");
-                __builder2.AddAttribute(27, "class", "nav icon " + (
+                childContentBuilder.OpenElement(25, "button");
+                childContentBuilder.AddAttribute(26, "type", "button");
+                childContentBuilder.AddAttribute(27, "class", "nav icon " + (
 #nullable restore
                                          _isOpen ? "vertical-split__toggle-on" : null
 
 #nullable disable
                 ));
-                __builder2.AddAttribute(28, "title", 
+                childContentBuilder.AddAttribute(28, "title", 
 #nullable restore
                                           ToggleTitle
 
 #nullable disable
                 );
-                __builder2.AddAttribute(29, "aria-pressed", 
+                childContentBuilder.AddAttribute(29, "aria-pressed", 
 #nullable restore
                                               _isOpen
 
 #nullable disable
                 );
-                __builder2.AddAttribute(30, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, 
+                childContentBuilder.AddAttribute(30, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, 
 #nullable restore
                                           ToggleAsync
 
 #nullable disable
                 ));
                 // Stops a press on the toggle button from starting a panel drag in the header.
-                __builder2.AddEventStopPropagationAttribute(31, "onpointerdown", true);
-                __builder2.AddAttribute(32, "b-d9ed9z78t7");
+                childContentBuilder.AddEventStopPropagationAttribute(31, "onpointerdown", true);
+                childContentBuilder.AddAttribute(32, "b-d9ed9z78t7");
 #nullable restore
                          if (ToggleIcon is not null)
                         {
 
 #nullable disable
-                __builder2.AddContent(33, 
+                childContentBuilder.AddContent(33, 
 #nullable restore
                               ToggleIcon
 
@@ -150,42 +150,42 @@ namespace CorUI.Controls
                         {
 
 #nullable disable
-                __builder2.OpenComponent<global::TalreTec.Lucide.LucideIcon>(34);
-                __builder2.AddComponentParameter(35, "Name", 
+                childContentBuilder.OpenComponent<global::TalreTec.Lucide.LucideIcon>(34);
+                childContentBuilder.AddComponentParameter(35, "Name", 
 #nullable restore
                                                    "panel-bottom"
 
 #nullable disable
                 );
-                __builder2.CloseComponent();
+                childContentBuilder.CloseComponent();
 #nullable restore
                         }
 
 #nullable disable
-                __builder2.CloseElement();
+                childContentBuilder.CloseElement();
 #nullable restore
                     }
 
 #nullable disable
-                __builder2.AddContent(36, 
+                childContentBuilder.AddContent(36, 
 #nullable restore
                          HeaderContent
 
 #nullable disable
                 );
-                __builder2.CloseElement();
-                __builder2.AddMarkupContent(37, "\n                ");
-                __builder2.OpenElement(38, "div");
-                __builder2.AddAttribute(39, "class", "vertical-split__body");
-                __builder2.AddAttribute(40, "b-d9ed9z78t7");
-                __builder2.AddContent(41, 
+                childContentBuilder.CloseElement();
+                childContentBuilder.AddMarkupContent(37, "\n                ");
+                childContentBuilder.OpenElement(38, "div");
+                childContentBuilder.AddAttribute(39, "class", "vertical-split__body");
+                childContentBuilder.AddAttribute(40, "b-d9ed9z78t7");
+                childContentBuilder.AddContent(41, 
 #nullable restore
                      BottomPanel
 
 #nullable disable
                 );
-                __builder2.CloseElement();
-                __builder2.CloseElement();
+                childContentBuilder.CloseElement();
+                childContentBuilder.CloseElement();
 #nullable restore
                 }
 
@@ -501,7 +501,6 @@ namespace CorUI.Controls
 }
 namespace __Blazor.CorUI.Controls.VerticalSplitView
 {
-    #line hidden
     internal static class TypeInference
     {
         public static void CreateCascadingValue_0<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, TValue __arg0, int __seq1, global::System.Boolean __arg1, int __seq2, global::Microsoft.AspNetCore.Components.RenderFragment __arg2)
